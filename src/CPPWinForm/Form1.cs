@@ -2,7 +2,8 @@
  * Shows the message board window with sender and text boxes, a list box and three buttons wired up
  * in InitializeComponent. Load seeds dataSet1 with an empty data set. Send and Refresh each create
  * a new Repository proxy, make a blocking SOAP call, replace dataSet1 with the returned data set
- * and then call MyBind to display it.
+ * and then call MyBind to display it. Special multiplies the numbers in the two boxes with
+ * CNativeCalc and shows the product.
  */
 using System;
 using System.ComponentModel;
@@ -158,6 +159,20 @@ namespace CPPWinForm
 		private void Form1_Load(object sender, System.EventArgs e)
 		{
 			this.dataSet1 = new DataSet();
+		}
+		private void MyBind()
+		{
+			this.listMsg.Items.Clear();
+			foreach (DataRow row in this.dataSet1.Tables[0].Rows)
+			{
+				this.listMsg.Items.Add(row["from"] + ": " + row["tekst"]);
+			}
+		}
+		private void cmdSpecial_Click(object sender, System.EventArgs e)
+		{
+			CNativeCalc calc = new CNativeCalc();
+			double result = calc.Multiply(double.Parse(txtFrom.Text), double.Parse(txtText.Text));
+			MessageBox.Show(result.ToString());
 		}
 	}
 }
