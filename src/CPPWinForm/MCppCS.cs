@@ -1,6 +1,6 @@
 /*
- * Starts the program by forwarding Main to WinMain, which marks the thread as single-threaded
- * apartment and runs Form1's message loop; CNativeCalc is a separate helper that multiplies two
+ * Starts the program by forwarding Main to WinMain, which runs Form1's message loop on the thread
+ * that Main's [STAThread] marks as single-threaded apartment; CNativeCalc is a separate helper that multiplies two
  * doubles.
  */
 using System;
@@ -17,8 +17,8 @@ internal class Module
 
 	public static int WinMain(IntPtr hInstance, IntPtr hPrevInstance, IntPtr lpCmdLine, int nCmdShow)
 	{
-		// Set the default thread apartment state in the runtime to be STA (Single Threaded Apartment)
-		Thread.CurrentThread.ApartmentState = ApartmentState.STA;
+		// Main's [STAThread] already runs this thread as STA (Single Threaded Apartment); the
+		// runtime refuses to change the apartment of a running thread.
 		Application.Run(new CPPWinForm.Form1());
 
 		// Reached only after the form closes and Application.Run returns; the exit code is always
