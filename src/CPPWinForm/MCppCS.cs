@@ -1,7 +1,7 @@
 /*
  * Starts the program by forwarding Main to WinMain, which runs Form1's message loop on the thread
- * that Main's [STAThread] marks as single-threaded apartment; CNativeCalc is a separate helper that multiplies two
- * doubles.
+ * that Main's [STAThread] marks as single-threaded apartment; CNativeCalc is a separate helper
+ * that multiplies two doubles.
  */
 using System;
 using System.Threading;
