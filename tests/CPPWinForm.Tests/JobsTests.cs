@@ -99,8 +99,9 @@ public class JobsTests
 		localhost.Repository service = new localhost.Repository();
 		DataSet appended = service.EndAppend(service.BeginAppend(from, "Cześć", null, null));
 		DataSet board = service.EndGet(service.BeginGet(null, null));
-		Assert.Contains(appended.Tables[0].Rows.Cast<DataRow>(), row => from.Equals(row["from"]) && "Cześć".Equals(row["tekst"]));
-		Assert.Contains(board.Tables[0].Rows.Cast<DataRow>(), row => from.Equals(row["from"]) && "Cześć".Equals(row["tekst"]));
+		Predicate<DataRow> sent = row => from.Equals(row["from"]) && "Cześć".Equals(row["tekst"]);
+		Assert.Contains(appended.Tables[0].Rows.Cast<DataRow>(), sent);
+		Assert.Contains(board.Tables[0].Rows.Cast<DataRow>(), sent);
 	}
 
 	static Form1 ShownForm()
