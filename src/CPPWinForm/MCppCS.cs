@@ -35,10 +35,9 @@ namespace CPPWinForm
 		{
 		}
 
-		public double Multiply(double P1, double P2)
+		public double Multiply(double x, double y)
 		{
-			double result = P1 * P2;
-			return result;
+			return x * y;
 		}
 	}
 }
