@@ -4,7 +4,6 @@
  * that multiplies two doubles.
  */
 using System;
-using System.Threading;
 using System.Windows.Forms;
 
 internal class Module
